@@ -1,0 +1,12 @@
+namespace LanlaRen.ShapeImport
+{
+	/// <summary>
+	/// Generic city features attached to this abutment, kept apart from its own geometry lists.
+	/// </summary>
+	public class Abutment : Feature
+	{
+		private System.Collections.Generic.List<GenericCityFeature> m_genericFeatures = new System.Collections.Generic.List<GenericCityFeature>();
+
+		public System.Collections.Generic.List<GenericCityFeature> GenericFeatures => m_genericFeatures;
+	}
+}
