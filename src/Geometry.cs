@@ -121,6 +121,14 @@ namespace LanlaRen.ShapeImport
 		private System.Collections.Generic.List<Position4d> m_matrix;
 
 		/// <summary>
+		/// Keeps the four rows as given, in order.
+		/// </summary>
+		public Matrix(Position4d row0, Position4d row1, Position4d row2, Position4d row3)
+		{
+			m_matrix = new System.Collections.Generic.List<Position4d> { row0, row1, row2, row3 };
+		}
+
+		/// <summary>
 		/// Treats each stored row as a row of a 4x4 matrix and the point as the column (x, y, z,
 		/// 1), then divides by the resulting W. With an affine last row (0, 0, 0, 1) W is 1 and the
 		/// divide changes nothing; a W of 0 yields infinities or NaN.

@@ -68,6 +68,12 @@ namespace LanlaRen.ShapeImport
         private double m_startDistanceAlongAlignment = 0.0;
         private double m_endDistanceAlongAlignment = 0.0;
 
+        public Structure()
+        {
+            this.m_components = new List<Feature>();
+            this.m_partSizes = new List<CrossSections>();
+        }
+
         public double UnitScale
         { 
             get {return this.m_unitScale;}

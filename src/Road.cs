@@ -52,6 +52,7 @@ namespace LanlaRen.ShapeImport
 			m_structureRangeEndDistance = 0.0;
 			m_startDistanceAlongAlignment = 0.0;
 			m_endDistanceAlongAlignment = 0.0;
+			m_keySections = new System.Collections.Generic.Dictionary<double, KeySection>();
 		}
 
 		public string AlignmentGuid
@@ -117,8 +118,7 @@ namespace LanlaRen.ShapeImport
 		}
 
 		/// <summary>
-		/// This dictionary is never created in the shown constructor, so it stays null until
-		/// something assigns it.
+		/// Created empty by the constructor; key sections are kept by their station.
 		/// </summary>
 		public System.Collections.Generic.Dictionary<double, KeySection> KeySections => m_keySections;
 	}
