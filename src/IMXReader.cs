@@ -130,8 +130,8 @@ namespace LanlaRen.ShapeImport
     public unsafe class IMXReader : IDisposable
     {
         /// <summary>
-        /// The reader owns this native model. It stays null until a model is loaded, and deletion
-        /// is skipped while it is null.
+        /// The reader owns this native model. It stays null until a model is loaded, is set back to
+        /// null once deleted, and deletion is skipped while it is null.
         /// </summary>
         private NativeShape.ShapeExport.Model *mImxModel = null;
         private string mFileName;
@@ -151,6 +151,7 @@ namespace LanlaRen.ShapeImport
                 // before the delete below.
                 Module1.bje(t);
                 Module1.delete(t, 296);
+                this.mImxModel = null;
             }
         }
         
