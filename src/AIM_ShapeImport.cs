@@ -97,7 +97,7 @@ public class FinishMessage : Message
          // The native message's status integer is cast without range checking, so a value outside
          // Success, Failure or Cancelled still yields a FinishMessage carrying an unnamed
          // StatusCode.
-         m_status = (FinishMessage.StatusCode)Module1.bjv(nativeMessage);
+         m_status = (FinishMessage.StatusCode)ShapeExportInterop.GetFinishStatus(nativeMessage);
     }
 
     public FinishMessage(FinishMessage.StatusCode status)
@@ -215,9 +215,9 @@ public class ProgressMessage : Message
     {
         // Stage, count and total are copied out of the native message here, so this object stays
         // valid after the native message is gone.
-        m_stage = (ProgressMessage.ProgressStage)Module1.bkh(nativeMessage);
-        m_count = Module1.bki(nativeMessage);
-        m_total = Module1.bkj(nativeMessage);
+        m_stage = (ProgressMessage.ProgressStage)ShapeExportInterop.GetProgressStage(nativeMessage);
+        m_count = ShapeExportInterop.GetProgressCount(nativeMessage);
+        m_total = ShapeExportInterop.GetProgressTotal(nativeMessage);
     }
 
     /// <summary>

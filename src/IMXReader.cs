@@ -149,7 +149,7 @@ namespace LanlaRen.ShapeImport
                 NativeShape.ShapeExport.Model *t = i;
                 // This call takes the model while its memory is still allocated, so it must come
                 // before the delete below.
-                Module1.bje(t);
+                ShapeExportInterop.DestroyModel(t);
                 Module1.delete(t, 296);
                 this.mImxModel = null;
             }

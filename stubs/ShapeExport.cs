@@ -1,6 +1,7 @@
 // Stand-in for the native ShapeExport library, which can't be had here. Its records are plain
-// structs that hold the values, and Module1 and ShapeExportInterop read them; strings are
-// pointers to null-terminated UTF-16 text. Only the members that the library calls are here.
+// structs that hold the values, ShapeExportInterop reads them and Module1 frees native memory;
+// strings are pointers to null-terminated UTF-16 text. Only the members that the library calls
+// are here.
 
 namespace NativeShape.ShapeExport
 {
@@ -72,24 +73,24 @@ namespace @base
 
 public static unsafe class Module1
 {
-	public static int bjv(NativeShape.ShapeExport.FinishMessage* message) => message->Status;
-
-	public static int bkh(NativeShape.ShapeExport.ProgressMessage* message) => message->Stage;
-
-	public static int bki(NativeShape.ShapeExport.ProgressMessage* message) => message->Count;
-
-	public static int bkj(NativeShape.ShapeExport.ProgressMessage* message) => message->Total;
-
-	// The model holds nothing that needs releasing before its memory is freed.
-	public static void bje(NativeShape.ShapeExport.Model* model)
-	{
-	}
-
 	public static void delete(void* pointer, ulong size) => System.Runtime.InteropServices.NativeMemory.Free(pointer);
 }
 
 public static unsafe class ShapeExportInterop
 {
+	public static int GetFinishStatus(NativeShape.ShapeExport.FinishMessage* message) => message->Status;
+
+	public static int GetProgressStage(NativeShape.ShapeExport.ProgressMessage* message) => message->Stage;
+
+	public static int GetProgressCount(NativeShape.ShapeExport.ProgressMessage* message) => message->Count;
+
+	public static int GetProgressTotal(NativeShape.ShapeExport.ProgressMessage* message) => message->Total;
+
+	// The model holds nothing that needs releasing before its memory is freed.
+	public static void DestroyModel(NativeShape.ShapeExport.Model* model)
+	{
+	}
+
 	public static double GetKeySectionStation(NativeShape.ShapeExport.Road.KeySection* section) => section->Station;
 
 	public static NativeShape.ShapeExport.Feature.FeatureType GetFeatureType(NativeShape.ShapeExport.Feature* feature) => feature->Type;
