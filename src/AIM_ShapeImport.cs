@@ -53,7 +53,7 @@ public class Message : IDisposable
         Dispose(true);
         // Suppressing finalization after Dispose(true) stops a later finalizer from running the
         // cleanup a second time.
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 
 

@@ -143,14 +143,12 @@ namespace LanlaRen.ShapeImport
         
         private void DeleteModel()
         {
-            NativeShape.ShapeExport.Model *i = this.mImxModel;
-            if (i != null)
+            if (this.mImxModel != null)
             {
-                NativeShape.ShapeExport.Model *t = i;
                 // This call takes the model while its memory is still allocated, so it must come
                 // before the delete below.
-                ShapeExportInterop.DestroyModel(t);
-                Module1.delete(t, 296);
+                ShapeExportInterop.DestroyModel(this.mImxModel);
+                Module1.delete(this.mImxModel, 296);
                 this.mImxModel = null;
             }
         }
@@ -159,9 +157,9 @@ namespace LanlaRen.ShapeImport
         /// The native model is released only when called with true, through Dispose(); with false
         /// nothing is freed.
         /// </summary>
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.DeleteModel();
             }
