@@ -1,5 +1,3 @@
-using @base;
-
 namespace LanlaRen.ShapeImport
 {
     /// <summary>

@@ -67,10 +67,6 @@ namespace std
 	}
 }
 
-namespace @base
-{
-}
-
 public static unsafe class Module1
 {
 	public static void delete(void* pointer, ulong size) => System.Runtime.InteropServices.NativeMemory.Free(pointer);
